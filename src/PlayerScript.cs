@@ -25,9 +25,7 @@ public class PlayerScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // An all-zero quaternion is not a valid rotation; this line runs every frame against
-        // physics spin.
-        transform.rotation = new Quaternion(0,0,0,0);
+        transform.rotation = Quaternion.identity;
         // The flag is never reset here, so leaving the band or hitting an obstacle ends the run
         // for good.
         if (transform.position.y <= -4.45f || transform.position.y >= 4.45f)

@@ -65,7 +65,10 @@ namespace UnityEngine
         public static Vector2 operator *(Vector2 v, float f) => new(v.x * f, v.y * f);
     }
 
-    public record struct Quaternion(float x, float y, float z, float w);
+    public record struct Quaternion(float x, float y, float z, float w)
+    {
+        public static Quaternion identity => new(0, 0, 0, 1);
+    }
 
     public enum KeyCode { Space, W }
 

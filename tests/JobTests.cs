@@ -12,6 +12,7 @@ public class JobTests
         scene.Frame("W");
         Assert.Equal(5 - 0.981f, scene.playerScript.rb.velocity.y, 3);
         Assert.Equal(0.6f, scene.player.transform.position.x, 3);
+        Assert.Equal(1, scene.player.transform.rotation.w);
     }
 
     [Theory]
